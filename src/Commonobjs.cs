@@ -107,9 +107,6 @@ public class Commonobjs : MonoBehaviour
 		interstitial.LoadAd(request);
 	}
 
-	/// <summary>
-	/// Throws if called before RequestBannerINTLOAD has created the interstitial.
-	/// </summary>
 	public void RequestBannerINTSHOW() 
 	{
 			

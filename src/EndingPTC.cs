@@ -7,12 +7,12 @@ public class EndingPTC : MonoBehaviour {
 	private Vector3 clickPosition;
 
 	/// <summary>
-	/// Android asks the persistent commons object to preload the interstitial.
+	/// Android and iPhone ask the persistent commons object to preload the interstitial.
 	/// </summary>
 	void Start (){
 		GameObject.Find("SoundManegers").SendMessage("SE_Endsound");
 		if (Application.platform == RuntimePlatform.IPhonePlayer){
-
+			GameObject.Find("commons").SendMessage("RequestBannerINTLOAD");
 		}		
 		if (Application.platform == RuntimePlatform.Android){
 			GameObject.Find("commons").SendMessage("RequestBannerINTLOAD");

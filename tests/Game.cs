@@ -10,10 +10,14 @@ using Xunit;
 
 public abstract class Game {
 	int slots;
-	protected readonly UITouch_Title Menu;
+	protected UITouch_Title Menu;
 
-	protected Game () {
+	protected Game () { Build (); }
+
+	/// <summary>A fresh engine, save and log with the objects that every scene holds.</summary>
+	protected void Build () {
 		Host.Reset ();
+		slots = 0;
 		typeof (Commonobjs).GetField ("created", BindingFlags.NonPublic | BindingFlags.Static).SetValue (null, false);
 		GameObject cam = new GameObject ("Main Camera");
 		cam.AddComponent<Camera> ();

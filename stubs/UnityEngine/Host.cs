@@ -52,6 +52,7 @@ namespace UnityEngine {
 			Application.systemLanguage = SystemLanguage.English;
 			Application.dataPath = System.AppContext.BaseDirectory + "Data";
 			Application.targetFrameRate = -1;
+			Application.loadedLevelName = null;
 			SystemInfo.deviceModel = "PC";
 			Screen.width = 640;
 			Screen.height = 1136;

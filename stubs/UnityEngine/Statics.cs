@@ -12,7 +12,7 @@ namespace UnityEngine {
 		public static SystemLanguage systemLanguage { get; set; }
 		public static string dataPath { get; set; }
 		public static int targetFrameRate { get; set; }
-		public static string loadedLevelName { get; private set; }
+		public static string loadedLevelName { get; internal set; }
 
 		/// <summary>Scenes are not written: every object not kept goes, and the host builds the next scene.</summary>
 		public static void LoadLevel (string name) {
