@@ -2,6 +2,8 @@
 // camera with TouchHandler, SoundManegers with SEplay, MwnuTouch with UITouch_Title), and the
 // means to build a stage's objects by the names the scripts look up and to play it.
 using System.Linq;
+using System.Net;
+using System.Net.Http;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -17,6 +19,8 @@ public abstract class Game {
 	/// <summary>A fresh engine, save and log with the objects that every scene holds.</summary>
 	protected void Build () {
 		Host.Reset ();
+		// The stage 16 banner goes to a closed port on this machine, so no test reaches outside.
+		HttpClient.DefaultProxy = new WebProxy ("http://127.0.0.1:9");
 		slots = 0;
 		typeof (Commonobjs).GetField ("created", BindingFlags.NonPublic | BindingFlags.Static).SetValue (null, false);
 		GameObject cam = new GameObject ("Main Camera");
@@ -32,42 +36,66 @@ public abstract class Game {
 		Menu = new GameObject ("MwnuTouch").AddComponent<UITouch_Title> ();
 	}
 
-	/// <summary>A scene object with a renderer, as every mesh in the scenes has.</summary>
-	protected static GameObject Obj (string name, float x = 0f, float y = 0f, float z = 0f) {
+	/// <summary>
+	/// A scene object with a renderer, as every mesh in the scenes has, and these scripts, whose
+	/// textures are named after their fields.
+	/// </summary>
+	protected static GameObject Obj (string name, params System.Type[] scripts) {
 		GameObject go = new GameObject (name);
 		go.AddComponent<Renderer> ();
-		go.transform.position = new Vector3 (x, y, z);
+		foreach (System.Type t in scripts) {
+			Component c = go.AddComponent (t);
+			foreach (FieldInfo f in t.GetFields ().Where (f => f.FieldType == typeof (Texture))) f.SetValue (c, new Texture { name = f.Name });
+		}
 		return go;
 	}
 
-	/// <summary>A tap target in its own place in front of the camera, with these scripts.</summary>
+	/// <summary>A tap target in its own place in front of the camera.</summary>
 	protected GameObject Target (string name, params System.Type[] scripts) {
-		GameObject go = Obj (name, slots % 7 - 3f, slots / 7 - 3f, 5f);
+		GameObject go = Obj (name, scripts);
+		go.transform.position = new Vector3 (slots % 7 - 3f, slots / 7 - 3f, 5f);
 		slots++;
 		go.AddComponent<BoxCollider> ();
-		foreach (System.Type t in scripts) go.AddComponent (t);
 		return go;
+	}
+
+	/// <summary>The parts most rooms have: the stage's scripts on Lights, a signal, the blocker, the door and the exit.</summary>
+	protected void Room (System.Type lights, System.Type door, System.Type exit) {
+		Obj ("Lights", lights);
+		Obj ("Signal01", typeof (Signalchange));
+		Obj ("CubeBlockar").transform.position = new Vector3 (0f, 1f, -3.08f);
+		Obj ("doorrotete");
+		if (door != null) Target ("Door", door);
+		Target ("Exit", exit);
 	}
 
 	protected T Target<T> (string name) where T : Component { return Target (name, typeof (T)).GetComponent<T> (); }
 
-	/// <summary>A signal whose red and green textures are named so.</summary>
-	protected static void Signal (string name) {
-		Signalchange s = Obj (name).AddComponent<Signalchange> ();
-		s.SignalTexture01 = new Texture { name = "red" };
-		s.SignalTexture02 = new Texture { name = "green" };
+	/// <summary>True while the signal shows its green texture.</summary>
+	protected static bool Green (string name) { return Shows (name) == "SignalTexture02"; }
+
+	/// <summary>The blocker lifted clear, as a solved puzzle leaves it.</summary>
+	protected static bool Lifted () {
+		Vector3 p = At ("CubeBlockar");
+		Assert.Contains (p.y, new[] { 1f, 10f });
+		return p.y == 10f && p.z == -3.08f;
 	}
 
-	/// <summary>Item bar buttons with sprites, and their x copies with the tweens that play when an item is got.</summary>
-	protected static void ItemBar (params string[] names) {
-		foreach (string name in names) {
-			Obj (name).AddComponent<UISprite> ();
-			GameObject x = Obj (name + "x");
-			x.AddComponent<UISprite> ();
+	/// <summary>The item bar's buttons with sprites, and the copies whose tweens play when an item is got.</summary>
+	protected static void ItemBar () {
+		for (int n = 1; n <= 5; n++) Obj ("Itembtn0" + n).AddComponent<UISprite> ();
+		foreach (string name in new[] { "Itembtn01x", "Itembtn02x", "Itembtn03x", "Itembtn03xx", "Itembtn03xxx", "Itembtn04x", "Itembtn05x", "SpriteInfo" }) {
+			GameObject x = Obj (name);
+			x.AddComponent<UISprite> ().color = new Color (1f, 1f, 1f, 0f);
 			x.AddComponent<TweenScale> ().enabled = false;
-			x.AddComponent<TweenAlpha> ().enabled = false;
+			TweenAlpha alpha = x.AddComponent<TweenAlpha> ();
+			alpha.from = 0f;
+			alpha.enabled = false;
 		}
 	}
+
+	/// <summary>True once the item button's copy has played its tweens to the end.</summary>
+	protected static bool Flashed (string name) { return GameObject.Find (name).GetComponent<UISprite> ().color.a == 1f; }
 
 	protected static void Tap (string name, int times = 1) {
 		for (int i = 0; i < times; i++) Host.Tap (GameObject.Find (name));

@@ -72,13 +72,9 @@ public class MenuTests : Game {
 		}
 	}
 
-	static void Bar () {
-		for (int n = 1; n <= 5; n++) Obj ("Itembtn0" + n).AddComponent<UISprite> ();
-	}
-
 	[Fact]
 	public void AnOwnedItemIsSelectedAndDeselected () {
-		Bar ();
+		ItemBar ();
 		PlayerPrefs.SetInt ("Item01", 1);
 		Menu.Itembtn01 ();
 		Assert.Equal ((2, "item06s"), (Pref ("Item01"), Sprite ("Itembtn01")));
@@ -98,7 +94,7 @@ public class MenuTests : Game {
 	[InlineData ("Itembtn08", "Item08", "Itembtn02", "item08")]
 	[InlineData ("Itembtn09", "Item09", "Itembtn05", "item09")]
 	public void SelectingAnItemDeselectsEveryOther (string button, string item, string sprite, string name) {
-		Bar ();
+		ItemBar ();
 		string[] items = { "Item01", "Item02", "Item03", "Item04", "Item07", "Item08", "Item09" };
 		foreach (string other in items) PlayerPrefs.SetInt (other, 2);
 		PlayerPrefs.SetInt ("Item03", 6);
@@ -112,7 +108,7 @@ public class MenuTests : Game {
 
 	[Fact]
 	public void Item03ShowsOneOfThreeItemsByItsPair () {
-		Bar ();
+		ItemBar ();
 		foreach ((int owned, string name) in new[] { (1, "item02"), (3, "item03"), (5, "item04") }) {
 			PlayerPrefs.SetInt ("Item03", owned);
 			Menu.Itembtn03 ();
