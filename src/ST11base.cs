@@ -103,7 +103,7 @@ public class ST11base : MonoBehaviour {
 			ichisw02 = 0;
 			
 			GameObject sw3 = GameObject.Find ("GameObjectSWC2");
-			iTween.MoveTo(sw3 , iTween.Hash("Z",0f,"islocal",true,"time",0.3f));
+			iTween.MoveTo(sw3 , iTween.Hash("z",0f,"islocal",true,"time",0.3f));
 			GameObject sw4 = GameObject.Find ("wqakka0002");
 			iTween.MoveTo(sw4 , iTween.Hash("z",0f,"islocal",true,"time",0.3f));
 		}	
