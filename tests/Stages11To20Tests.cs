@@ -231,7 +231,7 @@ public class Stages11To20Tests : Game {
 			Host.Frame ();
 			System.Threading.Thread.Sleep (10);
 		}
-		Assert.Single (Host.Log.Where (l => l.StartsWith ("log")));
+		Assert.Single (Host.Log, l => l.StartsWith ("log"));
 		Assert.Null (Shows ("webbanner"));
 		Host.Log.Clear ();
 
@@ -414,7 +414,7 @@ public class Stages11To20Tests : Game {
 		Assert.Equal (8, Played ("SE_switch01"));
 
 		Tap ("Slot");
-		Assert.Empty (Host.Log.Where (l => l.EndsWith ("SE_fultu")));
+		Assert.Equal (0, Played ("SE_fultu"));
 		Menu.Itembtn04 ();
 		Tap ("Slot");
 		Assert.Equal ((3, "item05sumi", 1), (Pref ("Item04"), Sprite ("Itembtn04"), Played ("SE_fultu")));

@@ -25,6 +25,7 @@ namespace UnityEngine {
 			}
 		}
 
+		/// <summary>A copy of a placeholder: its name, placed and turned as asked.</summary>
 		public static Object Instantiate (Object original, Vector3 position, Quaternion rotation) {
 			GameObject copy = new GameObject (original.name + "(Clone)");
 			copy.transform.position = position;
@@ -183,11 +184,6 @@ namespace UnityEngine {
 			set { rotation = new Quaternion { eulerAngles = value }; }
 		}
 
-		public Vector3 eulerAngles {
-			get { return localEulerAngles; }
-			set { localEulerAngles = value; }
-		}
-
 		public void Rotate (Vector3 eulers) {
 			rotation = new Quaternion { eulerAngles = rotation.eulerAngles + eulers };
 		}
@@ -217,10 +213,7 @@ namespace UnityEngine {
 	public class Renderer : Component {
 		Material own;
 
-		public Material material {
-			get { return own ?? (own = new Material ()); }
-			set { own = value; }
-		}
+		public Material material { get { return own ?? (own = new Material ()); } }
 	}
 
 	public class AudioClip : Object {}

@@ -106,7 +106,7 @@ namespace UnityEngine {
 					if (t >= 0f && t <= distance) {
 						distance = t;
 						found = true;
-						hitInfo = new RaycastHit { collider = box, point = ray.origin + ray.direction * t, distance = t };
+						hitInfo = new RaycastHit { collider = box };
 					}
 				}
 			}
