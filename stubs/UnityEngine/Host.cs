@@ -45,6 +45,7 @@ namespace UnityEngine {
 			routines.Clear ();
 			Log.Clear ();
 			clock = 0;
+			Random.source = new System.Random (0);
 			PlayerPrefs.DeleteAll ();
 			Physics.gravity = new Vector3 (0f, -9.81f, 0f);
 			GUI.color = Color.white;

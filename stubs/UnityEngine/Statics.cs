@@ -55,7 +55,8 @@ namespace UnityEngine {
 	}
 
 	public static class Random {
-		static readonly System.Random source = new System.Random ();
+		/// <summary>Seeded anew by Host.Reset, so each run draws the same numbers.</summary>
+		internal static System.Random source;
 
 		/// <summary>max is exclusive.</summary>
 		public static int Range (int min, int max) { return source.Next (min, max); }
