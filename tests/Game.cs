@@ -108,6 +108,10 @@ public abstract class Game {
 	protected static Vector3 At (string name) { return GameObject.Find (name).transform.position; }
 	protected static float Turn (string name) { return GameObject.Find (name).transform.localEulerAngles.y; }
 	protected static int Pref (string key) { return PlayerPrefs.GetInt (key); }
+	protected static Color ColorOf (string name) { return GameObject.Find (name).renderer.material.color; }
+
+	/// <summary>A game script's type by its name, for the numbered scripts of a stage.</summary>
+	protected static System.Type Script (string name) { return System.Type.GetType (name + ", Assembly-CSharp"); }
 
 	/// <summary>Taps the exit, waits the second it takes, and checks the level and that nothing failed.</summary>
 	protected static void Leaves (string exit, string level) {

@@ -47,7 +47,7 @@ public class StageRulesTests : Game {
 			Build ();
 			string door = n == 6 ? "doorrotete04" : "doorrotete";
 			Obj (door);
-			GameObject exit = Target ("Exit", System.Type.GetType ("ClearStage" + n.ToString ("00") + ", Assembly-CSharp"));
+			GameObject exit = Target ("Exit", Script ("ClearStage" + n.ToString ("00")));
 			GameObject fade = new GameObject ("Transition");
 			fade.SetActive (false);
 			TapBehaviour clear = exit.GetComponent<TapBehaviour> ();

@@ -3,8 +3,6 @@ using Xunit;
 
 public class Stages01To10Tests : Game {
 
-	static Color ColorOf (string name) { return GameObject.Find (name).renderer.material.color; }
-
 	[Fact]
 	public void Stage01 () {
 		Obj ("doorrotete");
@@ -22,7 +20,7 @@ public class Stages01To10Tests : Game {
 		Room (typeof (ST03base), typeof (DoorOpen03), typeof (ClearStage03));
 		ItemBar ();
 		for (int i = 1; i <= 6; i++) {
-			Target ("Sw" + i, System.Type.GetType ("ST03Trigrr0" + i + ", Assembly-CSharp"));
+			Target ("Sw" + i, Script ("ST03Trigrr0" + i));
 			Obj ("GameObjectSWC" + i);
 		}
 		Obj ("GameObjecttobiraz01");
@@ -127,7 +125,7 @@ public class Stages01To10Tests : Game {
 	public void Stage05 () {
 		Room (typeof (ST05base), typeof (DoorOpenBlock), typeof (ClearStage05));
 		ItemBar ();
-		for (int i = 1; i <= 3; i++) Target ("SphereBTYN0" + i, System.Type.GetType ("ST05btnPush0" + i + ", Assembly-CSharp"));
+		for (int i = 1; i <= 3; i++) Target ("SphereBTYN0" + i, Script ("ST05btnPush0" + i));
 		foreach (string name in new[] { "GameObjectItem", "itemgets", "honoo", "kusakusa", "moyashuze" }) Obj (name);
 		Target ("Pickup1", typeof (ST05itemget01));
 		Target ("Pickup2", typeof (ST05itemget02));
@@ -183,8 +181,8 @@ public class Stages01To10Tests : Game {
 		Obj ("Lights", typeof (ST06base));
 		for (int i = 1; i <= 5; i++) {
 			Obj ("doorrotete0" + i);
-			Target ("Door" + i, System.Type.GetType ("ST06DoorOpen0" + i + ", Assembly-CSharp"));
-			if (i < 5) Target ("BTYN0" + i, System.Type.GetType ("ST06btnPush0" + i + ", Assembly-CSharp"));
+			Target ("Door" + i, Script ("ST06DoorOpen0" + i));
+			if (i < 5) Target ("BTYN0" + i, Script ("ST06btnPush0" + i));
 		}
 		Host.Frame ();
 		Tap ("Door2");
@@ -208,8 +206,8 @@ public class Stages01To10Tests : Game {
 	public void Stage07 () {
 		Room (typeof (ST07base), typeof (DoorOpen), typeof (ClearStage07));
 		for (int i = 1; i <= 4; i++) {
-			Target ("SphereBTYN0" + i, System.Type.GetType ("ST07btnPush0" + i + ", Assembly-CSharp"));
-			Target ("Push" + i, System.Type.GetType ("ST07touch0" + i + ", Assembly-CSharp"));
+			Target ("SphereBTYN0" + i, Script ("ST07btnPush0" + i));
+			Target ("Push" + i, Script ("ST07touch0" + i));
 		}
 		Obj ("Taru01");
 		Obj ("Taru02");
@@ -246,7 +244,7 @@ public class Stages01To10Tests : Game {
 	public void Stage08 () {
 		Room (typeof (ST08base), typeof (DoorOpen), typeof (ClearStage08));
 		for (int i = 1; i <= 3; i++) {
-			Target ("BTN0" + i, System.Type.GetType ("ST08btnPush0" + i + ", Assembly-CSharp"));
+			Target ("BTN0" + i, Script ("ST08btnPush0" + i));
 			Obj ("QuadHENKA0" + i, typeof (ST08txchange));
 		}
 		Host.Frame ();
@@ -272,7 +270,7 @@ public class Stages01To10Tests : Game {
 	public void Stage09 () {
 		Room (typeof (ST09base), typeof (ST09DoorOpen), typeof (ClearStage09));
 		ItemBar ();
-		for (int i = 1; i <= 4; i++) Target ("MKbtn0" + i, System.Type.GetType ("ST20btnPushA0" + i + ", Assembly-CSharp"));
+		for (int i = 1; i <= 4; i++) Target ("MKbtn0" + i, Script ("ST20btnPushA0" + i));
 		Target ("icepick", typeof (ST09itemget));
 		Target ("Tama", typeof (ST09tamahakai));
 		Obj ("Sliderss");

@@ -4,8 +4,6 @@ using Xunit;
 
 public class Stages11To20Tests : Game {
 
-	static System.Type Script (string name) { return System.Type.GetType (name + ", Assembly-CSharp"); }
-	static Color ColorOf (string name) { return GameObject.Find (name).renderer.material.color; }
 	static float Local (string name, int axis) { Vector3 p = At (name); return axis == 0 ? p.x : axis == 1 ? p.y : p.z; }
 
 	void Stage11Room () {
