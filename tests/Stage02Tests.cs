@@ -40,4 +40,23 @@ public class Stage02Tests : Game {
 		Assert.Equal ("SignalTexture01", Shows ("Signal01"));
 		Assert.False (Lifted ());
 	}
+
+	[Fact]
+	public void LiftBlockRisesForEachTapAndSoundsOncePerMove () {
+		Target ("Block", typeof (ST02UpDown));
+		float y = At ("Block").y;
+		Tap ("Block");
+		Wait (0.05f);
+		Assert.Equal (y, At ("Block").y);
+		Wait (1.1f);
+		Assert.Equal (y + 0.3f, At ("Block").y, 3);
+		Tap ("Block");
+		Wait (0.3f);
+		Tap ("Block");
+		Assert.Equal (2, Played ("SE_fultu"));
+		Wait (1.5f);
+		Assert.Equal (y + 0.9f, At ("Block").y, 3);
+		Tap ("Block");
+		Assert.Equal (3, Played ("SE_fultu"));
+	}
 }

@@ -12,7 +12,7 @@ public class iTween : MonoBehaviour {
 
 	Kind kind;
 	Hashtable args;
-	float time, delay, elapsed;
+	float time, delay, elapsed, done;
 	bool begun;
 	Vector3 from, to;
 	Color fromColor, toColor;
@@ -74,11 +74,9 @@ public class iTween : MonoBehaviour {
 			else toColor.a = Number ("alpha", args, 0f);
 			return;
 		}
-		from = kind == Kind.Rotate ? transform.rotation.eulerAngles : transform.position;
-		Vector3 by = kind == Kind.MoveBy ? from : Vector3.zero;
-		to = new Vector3 (Number ("x", args, kind == Kind.MoveBy ? 0f : from.x) + by.x,
-			Number ("y", args, kind == Kind.MoveBy ? 0f : from.y) + by.y,
-			Number ("z", args, kind == Kind.MoveBy ? 0f : from.z) + by.z);
+		// A MoveBy goes from nothing to its amount, and each frame adds its step to where the object is.
+		from = kind == Kind.Rotate ? transform.rotation.eulerAngles : kind == Kind.MoveBy ? Vector3.zero : transform.position;
+		to = new Vector3 (Number ("x", args, from.x), Number ("y", args, from.y), Number ("z", args, from.z));
 		if (kind == Kind.Rotate) {
 			// Turns the short way round, as a person would see it.
 			from = new Vector3 (Near (from.x, to.x), Near (from.y, to.y), Near (from.z, to.z));
@@ -96,6 +94,9 @@ public class iTween : MonoBehaviour {
 				fromColor.g + (toColor.g - fromColor.g) * p, fromColor.b + (toColor.b - fromColor.b) * p, fromColor.a + (toColor.a - fromColor.a) * p);
 		} else if (kind == Kind.Rotate) {
 			transform.localEulerAngles = p >= 1f ? to : from + (to - from) * p;
+		} else if (kind == Kind.MoveBy) {
+			transform.position = transform.position + to * (p - done);
+			done = p;
 		} else {
 			transform.position = p >= 1f ? to : from + (to - from) * p;
 		}
