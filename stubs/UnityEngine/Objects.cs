@@ -260,15 +260,15 @@ namespace UnityEngine {
 		/// <summary>World units a pixel spans at depth 1.</summary>
 		float PerPixel { get { return System.MathF.Tan (fieldOfView * System.MathF.PI / 360f) / (Screen.height / 2f); } }
 
-		public Ray ScreenPointToRay (Vector3 position) {
-			return new Ray (transform.position, new Vector3 ((position.x - Screen.width / 2f) * PerPixel, (position.y - Screen.height / 2f) * PerPixel, 1f));
+		/// <summary>The step from the camera to the world point under the screen point at depth 1.</summary>
+		Vector3 Through (Vector3 position) {
+			return new Vector3 ((position.x - Screen.width / 2f) * PerPixel, (position.y - Screen.height / 2f) * PerPixel, 1f);
 		}
 
+		public Ray ScreenPointToRay (Vector3 position) { return new Ray (transform.position, Through (position)); }
+
 		/// <summary>position.z is the depth in front of the camera.</summary>
-		public Vector3 ScreenToWorldPoint (Vector3 position) {
-			Vector3 d = new Vector3 ((position.x - Screen.width / 2f) * PerPixel, (position.y - Screen.height / 2f) * PerPixel, 1f);
-			return transform.position + d * position.z;
-		}
+		public Vector3 ScreenToWorldPoint (Vector3 position) { return transform.position + Through (position) * position.z; }
 
 		public Vector3 WorldToScreenPoint (Vector3 position) {
 			Vector3 d = position - transform.position;
