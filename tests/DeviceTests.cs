@@ -42,9 +42,8 @@ public class DeviceTests : Game {
 		StartButton start = Obj ("Start").AddComponent<StartButton> ();
 		Vector3 onButton = new Vector3 (320f, 60f, 0f);
 		Host.Click (onButton);
-		GameObject fade = new GameObject ("Transition");
-		fade.SetActive (false);
-		start.transition = fade.AddComponent<EMTransition> ();
+		start.transition = Transition ();
+		GameObject fade = start.transition.gameObject;
 		Host.Click (new Vector3 (320f, 30f, 0f));
 		Host.Click (new Vector3 (239f, 60f, 0f));
 		Assert.False (fade.activeSelf);
@@ -57,15 +56,11 @@ public class DeviceTests : Game {
 
 	[Fact]
 	public void TransitionsShowTheButtonOrLoadTheDemoSceneWhenComplete () {
-		GameObject open = new GameObject ("Open");
-		open.SetActive (false);
-		open.AddComponent<EMTransition> ();
+		GameObject open = Transition ("Open").gameObject;
 		GameObject button = new GameObject ("Button");
 		button.SetActive (false);
 		open.AddComponent<TransitionOpenComplete> ().button = button;
-		GameObject bare = new GameObject ("Bare");
-		bare.SetActive (false);
-		bare.AddComponent<EMTransition> ();
+		GameObject bare = Transition ("Bare").gameObject;
 		bare.AddComponent<TransitionOpenComplete> ();
 		open.SetActive (true);
 		bare.SetActive (true);
@@ -74,9 +69,7 @@ public class DeviceTests : Game {
 		Wait (0.2f);
 		Assert.True (button.activeSelf);
 
-		GameObject close = new GameObject ("Close");
-		close.SetActive (false);
-		close.AddComponent<EMTransition> ();
+		GameObject close = Transition ("Close").gameObject;
 		close.AddComponent<TransitionCloseComplete> ();
 		close.SetActive (true);
 		Wait (1.1f);

@@ -69,6 +69,13 @@ public abstract class Game {
 		Target ("Exit", exit);
 	}
 
+	/// <summary>A transition on its own object, inactive until a script plays it.</summary>
+	protected static EMTransition Transition (string name = "Transition") {
+		GameObject go = new GameObject (name);
+		go.SetActive (false);
+		return go.AddComponent<EMTransition> ();
+	}
+
 	protected T Target<T> (string name) where T : Component { return Target (name, typeof (T)).GetComponent<T> (); }
 
 	/// <summary>True while the signal shows its green texture.</summary>

@@ -5,12 +5,6 @@ using Xunit;
 
 public class MenuTests : Game {
 
-	static EMTransition Transition () {
-		GameObject go = new GameObject ("Transition");
-		go.SetActive (false);
-		return go.AddComponent<EMTransition> ();
-	}
-
 	void Press (string button) { typeof (UITouch_Title).GetMethod (button).Invoke (Menu, null); }
 
 	[Theory]

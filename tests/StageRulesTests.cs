@@ -48,10 +48,9 @@ public class StageRulesTests : Game {
 			string door = n == 6 ? "doorrotete04" : "doorrotete";
 			Obj (door);
 			GameObject exit = Target ("Exit", Script ("ClearStage" + n.ToString ("00")));
-			GameObject fade = new GameObject ("Transition");
-			fade.SetActive (false);
+			EMTransition fade = Transition ();
 			TapBehaviour clear = exit.GetComponent<TapBehaviour> ();
-			clear.GetType ().GetField ("transition").SetValue (clear, fade.AddComponent<EMTransition> ());
+			clear.GetType ().GetField ("transition").SetValue (clear, fade);
 			GameObject.Find (door).transform.localEulerAngles = new Vector3 (0f, 100f, 0f);
 			Tap ("Exit");
 			if (n != 10) {
@@ -60,7 +59,7 @@ public class StageRulesTests : Game {
 				GameObject.Find (door).transform.localEulerAngles = new Vector3 (0f, -250f, 0f);
 				Tap ("Exit");
 			}
-			Assert.True (fade.activeSelf);
+			Assert.True (fade.gameObject.activeSelf);
 			Tap ("Exit");
 			Wait (0.9f);
 			Assert.Null (Application.loadedLevelName);
