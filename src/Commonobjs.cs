@@ -19,8 +19,8 @@ public class Commonobjs : MonoBehaviour
 
 		}
 
-		// Banners are requested only on Android. The platform and language checks run before the
-		// duplicate check, so every scene load can request another banner.
+		// Banners are requested only on Android, and only by the first instance: a copy in a
+		// reloaded scene hides AdfurikunUtility but requests no second banner.
 		if (Application.platform == RuntimePlatform.Android){
 			if(Application.systemLanguage == SystemLanguage.Japanese){
 				if(SystemInfo.deviceModel.Contains("iPad")){
@@ -65,6 +65,7 @@ public class Commonobjs : MonoBehaviour
 	
 	void RequestBannerDefo()
 	{
+		if(created) return;
 		// Create a 320x50 banner at the bottom of the screen.
 		BannerView banner = new BannerView("ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX", 
 		                                         AdSize.Banner, AdPosition.Bottom);
@@ -81,6 +82,7 @@ public class Commonobjs : MonoBehaviour
 
 	void RequestBannerPAD()
 	{
+		if(created) return;
 		// Create a leaderboard banner at the bottom of the screen.
 		BannerView banner = new BannerView("ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX",
 		                                   AdSize.Leaderboard, AdPosition.Bottom);
@@ -98,7 +100,8 @@ public class Commonobjs : MonoBehaviour
 	/// </summary>
 	void RequestBannerINTLOAD()
 	{
-		// Create an interstitial.
+		// Create an interstitial, releasing the one from an earlier ending.
+		if(interstitial != null) interstitial.Destroy();
 		interstitial = new InterstitialAd("ca-app-pub-XXXXXXXXXXXXXXXX/YYYYYYYYYY");
 		
 		// Create an empty ad request.

@@ -36,9 +36,8 @@ public class ST10oyajitouch : TapBehaviour {
 					//音源
 					GameObject.Find("SoundManegers").SendMessage("SE_nnnun");
 				}
+				Invoke("Timechien",0.77f);
 			}
-			// Scheduled on every tap, so quick taps queue several resets.
-			Invoke("Timechien",0.77f);
 		}
 		
 		

@@ -216,7 +216,7 @@ public class ST18base : MonoBehaviour {
 	
 	/// <summary>
 	/// Button 1 starts the first sequence, and pressing it again only restarts it. Under openflag 2
-	/// it is the sixth press, after the count reaches 5.
+	/// it is the sixth press, after the count reaches 5; pressed earlier, it resets the count.
 	/// </summary>
 	void btn01sadou(){
 		if(openflag==0){
@@ -231,6 +231,8 @@ public class ST18base : MonoBehaviour {
 			openflag = 3;
 			GameObject.Find("Signal01").SendMessage("Changegreen");
 			Invoke("Timechien2",0.1f);
+		}else if(openflag==2){
+			jyunhen02 = 0;
 		}
 	}
 	void btn02sadou(){

@@ -176,13 +176,15 @@ public class MenuTests : Game {
 	[InlineData (SystemLanguage.English, "iPad4,1", "ad banner Leaderboard Bottom", false)]
 	[InlineData (SystemLanguage.Japanese, "iPad4,1", "ad banner Leaderboard Bottom", false)]
 	[InlineData (SystemLanguage.Japanese, "Nexus 5", null, true)]
-	public void AndroidBannersByLanguageAndModel (SystemLanguage language, string model, string banner, bool adfurikun) {
+	public void AndroidBannersByLanguageAndModelOncePerSession (SystemLanguage language, string model, string banner, bool adfurikun) {
 		Application.platform = RuntimePlatform.Android;
 		Application.systemLanguage = language;
 		SystemInfo.deviceModel = model;
 		Commons ();
+		Application.LoadLevel ("Title");
+		Commons ();
 		Assert.Equal (60, Application.targetFrameRate);
-		Assert.Equal (banner, Host.Log.Select (l => l.Split (" loaded")[0]).SingleOrDefault ());
+		Assert.Equal (banner, Host.Log.Where (l => l.StartsWith ("ad")).Select (l => l.Split (" loaded")[0]).SingleOrDefault ());
 		Assert.Equal (adfurikun, GameObject.Find ("AdfurikunUtility") != null);
 	}
 

@@ -47,5 +47,10 @@ namespace GoogleMobileAds.Api {
 
 		public bool IsLoaded () { return loaded; }
 		public void Show () { Host.Report ("ad", "interstitial shown for " + adUnitId); }
+
+		public void Destroy () {
+			loaded = false;
+			Host.Report ("ad", "interstitial destroyed for " + adUnitId);
+		}
 	}
 }
