@@ -43,7 +43,7 @@ public class ST05base : MonoBehaviour {
 				iTween.MoveTo(go01, new Vector3 ( 2.5f, 0.4f, 0 ), 1.0f);
 		
 				// Loads the Block0001 prefab from Resources and spawns it at (3.4, 1.5, 0).
-				GameObject normalCube  = (GameObject)Resources.Load("Block0001") as GameObject;
+				GameObject normalCube  = (GameObject)Resources.Load("Block0001");
 				GameObject.Instantiate(normalCube, new Vector3(3.4f,1.5f,0), Quaternion.identity);
 
 

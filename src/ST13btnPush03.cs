@@ -27,11 +27,8 @@ public class ST13btnPush03 : TapBehaviour {
 		// RRTap is shared static state set on press, so only a press that began on a tap target
 		// fires on release.
 		if (TouchHandler.RRTap == 1) {
-			GameObject a;
-			a = GameObject.Find("SoundManegers");
-			a.SendMessage("SE_switch01");
-			a = GameObject.Find("Lights");
-			a.SendMessage("btn03sadou");
+			GameObject.Find("SoundManegers").SendMessage("SE_switch01");
+			GameObject.Find("Lights").SendMessage("btn03sadou");
 			// Flashes orange (1, 0.5, 0) and fades back to white over 0.2 s, so the texture shows
 			// untinted again afterwards.
 			renderer.material.color = new Color (255/255f, 0.5f, 0/255f);

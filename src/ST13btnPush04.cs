@@ -25,11 +25,8 @@ public class ST13btnPush04 : TapBehaviour {
 	public override void TapUp(ref RaycastHit hit)
 	{
 		if (TouchHandler.RRTap == 1) {
-			GameObject a;
-			a = GameObject.Find("SoundManegers");
-			a.SendMessage("SE_switch01");
-			a = GameObject.Find("Lights");
-			a.SendMessage("btn04sadou");
+			GameObject.Find("SoundManegers").SendMessage("SE_switch01");
+			GameObject.Find("Lights").SendMessage("btn04sadou");
 			// Flashes orange (1, 0.5, 0) and fades to white in 0.2 s.
 			renderer.material.color = new Color (255/255f, 0.5f, 0/255f);
 			iTween.ColorTo(gameObject,Color.white, 0.2f);

@@ -15,21 +15,16 @@ public class ST13touchiT01 : TapBehaviour {
 	{
 		// ichijihen is never reset, so this fires at most once per scene load.
 		if (TouchHandler.RRTap == 1 && ichijihen == false) {
-			GameObject a;
-			a = GameObject.Find("SoundManegers");
-			a.SendMessage("SE_kokon");
+			GameObject.Find("SoundManegers").SendMessage("SE_kokon");
 			ichijihen = true;
 			
-			a = GameObject.Find("GameObjectK01");
-			a.transform.rotation  = Quaternion.Euler(3, 0, -5);
+			GameObject.Find("GameObjectK01").transform.rotation  = Quaternion.Euler(3, 0, -5);
 
 			// The string must match the method name exactly, or Invoke does nothing.
 			Invoke("Timechien",3f);
 		}
 	}
 	void Timechien(){
-		GameObject a;
-		a = GameObject.Find("SoundManegers");
-		a.SendMessage("SE_gori");
+		GameObject.Find("SoundManegers").SendMessage("SE_gori");
 	}
 }

@@ -14,15 +14,12 @@ public class ST13touchiT03 : TapBehaviour {
 	public override void TapUp(ref RaycastHit hit)
 	{
 		if (TouchHandler.RRTap == 1 && ichijihen == false) {
-			GameObject a;
-			a = GameObject.Find("SoundManegers");
-			a.SendMessage("SE_kokon");
+			GameObject.Find("SoundManegers").SendMessage("SE_kokon");
 			
 			// Latched for good, so a second tap never repeats the tilt or the sounds.
 			ichijihen = true;
 			
-			a = GameObject.Find("GameObjectK03");
-			a.transform.rotation  = Quaternion.Euler(-20, 0, -5);
+			GameObject.Find("GameObjectK03").transform.rotation  = Quaternion.Euler(-20, 0, -5);
 			
 			// The delay differs per object (3, 0.9 and 1.18 s); only the string has to match
 			// Timechien.
@@ -30,8 +27,6 @@ public class ST13touchiT03 : TapBehaviour {
 		}
 	}
 	void Timechien(){
-		GameObject a;
-		a = GameObject.Find("SoundManegers");
-		a.SendMessage("SE_gori");
+		GameObject.Find("SoundManegers").SendMessage("SE_gori");
 	}
 }

@@ -16,10 +16,8 @@ public class ST14base : MonoBehaviour {
 		// Resets gravity, because stage 15 tilts it every frame and the value persists across
 		// scenes.
 		Physics.gravity = new Vector3(0,-9.81f,0);
-		GameObject a;
-		a = GameObject.Find("MwnuTouch");
 		// Clears items through the menu object first, then grants this stage's starting stock.
-		a.SendMessage("Itemsyokika");
+		GameObject.Find("MwnuTouch").SendMessage("Itemsyokika");
 		PlayerPrefs.SetInt("Item01", 1);
 		PlayerPrefs.SetInt("Item03", 5);
 		PlayerPrefs.SetInt("Item04", 1);
@@ -36,24 +34,17 @@ public class ST14base : MonoBehaviour {
 		if(btnhen01 == 9 && btnhen02 == 7 && btnhen03 ==3){
 			if(ichijihenz == false){
 				ichijihenz = true;
-				GameObject a;
-				a = GameObject.Find("SoundManegers");
-				a.SendMessage("SE_kacya");
-				a = GameObject.Find("Signal01");
-				a.SendMessage("Changegreen");
-				a = GameObject.Find("CubeBlockar");
+				GameObject.Find("SoundManegers").SendMessage("SE_kacya");
+				GameObject.Find("Signal01").SendMessage("Changegreen");
 				// Lifts the blocker to y=10, out of the way; y=1 puts it back.
-				a.transform.localPosition = new Vector3(0, 10, -3.08f);
+				GameObject.Find("CubeBlockar").transform.localPosition = new Vector3(0, 10, -3.08f);
 			}
 		}else{
 			// Stepping away from the code after it matched closes the barrier again.
 			if(ichijihenz == true){
 				ichijihenz = false;
-				GameObject a;
-				a = GameObject.Find("Signal01");
-				a.SendMessage("Changered");
-				a = GameObject.Find("CubeBlockar");
-				a.transform.localPosition = new Vector3(0, 1, -3.08f);
+				GameObject.Find("Signal01").SendMessage("Changered");
+				GameObject.Find("CubeBlockar").transform.localPosition = new Vector3(0, 1, -3.08f);
 			}
 		}
 	}
@@ -66,45 +57,25 @@ public class ST14base : MonoBehaviour {
 		}
 		// Digit N maps to message ChangeTNN on MKbtn01.
 		if (btnhen01 == 0) {
-			GameObject a;
-			a = GameObject.Find("MKbtn01");
-			a.SendMessage("ChangeT00");
+			GameObject.Find("MKbtn01").SendMessage("ChangeT00");
 		}else if(btnhen01 == 1) {
-			GameObject a;
-			a = GameObject.Find("MKbtn01");
-			a.SendMessage("ChangeT01");
+			GameObject.Find("MKbtn01").SendMessage("ChangeT01");
 		}else if(btnhen01 == 2) {
-			GameObject a;
-			a = GameObject.Find("MKbtn01");
-			a.SendMessage("ChangeT02");
+			GameObject.Find("MKbtn01").SendMessage("ChangeT02");
 		}else if(btnhen01 == 3) {
-			GameObject a;
-			a = GameObject.Find("MKbtn01");
-			a.SendMessage("ChangeT03");
+			GameObject.Find("MKbtn01").SendMessage("ChangeT03");
 		}else if(btnhen01 == 4) {
-			GameObject a;
-			a = GameObject.Find("MKbtn01");
-			a.SendMessage("ChangeT04");
+			GameObject.Find("MKbtn01").SendMessage("ChangeT04");
 		}else if(btnhen01 == 5) {
-			GameObject a;
-			a = GameObject.Find("MKbtn01");
-			a.SendMessage("ChangeT05");
+			GameObject.Find("MKbtn01").SendMessage("ChangeT05");
 		}else if(btnhen01 == 6) {
-			GameObject a;
-			a = GameObject.Find("MKbtn01");
-			a.SendMessage("ChangeT06");
+			GameObject.Find("MKbtn01").SendMessage("ChangeT06");
 		}else if(btnhen01 == 7) {
-			GameObject a;
-			a = GameObject.Find("MKbtn01");
-			a.SendMessage("ChangeT07");
+			GameObject.Find("MKbtn01").SendMessage("ChangeT07");
 		}else if(btnhen01 == 8) {
-			GameObject a;
-			a = GameObject.Find("MKbtn01");
-			a.SendMessage("ChangeT08");
+			GameObject.Find("MKbtn01").SendMessage("ChangeT08");
 		}else if(btnhen01 == 9) {
-			GameObject a;
-			a = GameObject.Find("MKbtn01");
-			a.SendMessage("ChangeT09");
+			GameObject.Find("MKbtn01").SendMessage("ChangeT09");
 		}
 	}
 	void btn02sadou()
@@ -115,45 +86,25 @@ public class ST14base : MonoBehaviour {
 			btnhen02 = 0;
 		}
 		if (btnhen02 == 0) {
-			GameObject a;
-			a = GameObject.Find("MKbtn02");
-			a.SendMessage("ChangeT00");
+			GameObject.Find("MKbtn02").SendMessage("ChangeT00");
 		}else if(btnhen02 == 1) {
-			GameObject a;
-			a = GameObject.Find("MKbtn02");
-			a.SendMessage("ChangeT01");
+			GameObject.Find("MKbtn02").SendMessage("ChangeT01");
 		}else if(btnhen02 == 2) {
-			GameObject a;
-			a = GameObject.Find("MKbtn02");
-			a.SendMessage("ChangeT02");
+			GameObject.Find("MKbtn02").SendMessage("ChangeT02");
 		}else if(btnhen02 == 3) {
-			GameObject a;
-			a = GameObject.Find("MKbtn02");
-			a.SendMessage("ChangeT03");
+			GameObject.Find("MKbtn02").SendMessage("ChangeT03");
 		}else if(btnhen02 == 4) {
-			GameObject a;
-			a = GameObject.Find("MKbtn02");
-			a.SendMessage("ChangeT04");
+			GameObject.Find("MKbtn02").SendMessage("ChangeT04");
 		}else if(btnhen02 == 5) {
-			GameObject a;
-			a = GameObject.Find("MKbtn02");
-			a.SendMessage("ChangeT05");
+			GameObject.Find("MKbtn02").SendMessage("ChangeT05");
 		}else if(btnhen02 == 6) {
-			GameObject a;
-			a = GameObject.Find("MKbtn02");
-			a.SendMessage("ChangeT06");
+			GameObject.Find("MKbtn02").SendMessage("ChangeT06");
 		}else if(btnhen02 == 7) {
-			GameObject a;
-			a = GameObject.Find("MKbtn02");
-			a.SendMessage("ChangeT07");
+			GameObject.Find("MKbtn02").SendMessage("ChangeT07");
 		}else if(btnhen02 == 8) {
-			GameObject a;
-			a = GameObject.Find("MKbtn02");
-			a.SendMessage("ChangeT08");
+			GameObject.Find("MKbtn02").SendMessage("ChangeT08");
 		}else if(btnhen02 == 9) {
-			GameObject a;
-			a = GameObject.Find("MKbtn02");
-			a.SendMessage("ChangeT09");
+			GameObject.Find("MKbtn02").SendMessage("ChangeT09");
 		}
 	}	
 	void btn03sadou()
@@ -164,45 +115,25 @@ public class ST14base : MonoBehaviour {
 			btnhen03 = 0;
 		}
 		if (btnhen03 == 0) {
-			GameObject a;
-			a = GameObject.Find("MKbtn03");
-			a.SendMessage("ChangeT00");
+			GameObject.Find("MKbtn03").SendMessage("ChangeT00");
 		}else if(btnhen03 == 1) {
-			GameObject a;
-			a = GameObject.Find("MKbtn03");
-			a.SendMessage("ChangeT01");
+			GameObject.Find("MKbtn03").SendMessage("ChangeT01");
 		}else if(btnhen03 == 2) {
-			GameObject a;
-			a = GameObject.Find("MKbtn03");
-			a.SendMessage("ChangeT02");
+			GameObject.Find("MKbtn03").SendMessage("ChangeT02");
 		}else if(btnhen03 == 3) {
-			GameObject a;
-			a = GameObject.Find("MKbtn03");
-			a.SendMessage("ChangeT03");
+			GameObject.Find("MKbtn03").SendMessage("ChangeT03");
 		}else if(btnhen03 == 4) {
-			GameObject a;
-			a = GameObject.Find("MKbtn03");
-			a.SendMessage("ChangeT04");
+			GameObject.Find("MKbtn03").SendMessage("ChangeT04");
 		}else if(btnhen03 == 5) {
-			GameObject a;
-			a = GameObject.Find("MKbtn03");
-			a.SendMessage("ChangeT05");
+			GameObject.Find("MKbtn03").SendMessage("ChangeT05");
 		}else if(btnhen03 == 6) {
-			GameObject a;
-			a = GameObject.Find("MKbtn03");
-			a.SendMessage("ChangeT06");
+			GameObject.Find("MKbtn03").SendMessage("ChangeT06");
 		}else if(btnhen03 == 7) {
-			GameObject a;
-			a = GameObject.Find("MKbtn03");
-			a.SendMessage("ChangeT07");
+			GameObject.Find("MKbtn03").SendMessage("ChangeT07");
 		}else if(btnhen03 == 8) {
-			GameObject a;
-			a = GameObject.Find("MKbtn03");
-			a.SendMessage("ChangeT08");
+			GameObject.Find("MKbtn03").SendMessage("ChangeT08");
 		}else if(btnhen03 == 9) {
-			GameObject a;
-			a = GameObject.Find("MKbtn03");
-			a.SendMessage("ChangeT09");
+			GameObject.Find("MKbtn03").SendMessage("ChangeT09");
 		}
 	}
 

@@ -25,11 +25,8 @@ public class ST14btnPush01 : TapBehaviour {
 	{
 		// Acts only if the press began on a tap target, since TapDown set the shared RRTap.
 		if (TouchHandler.RRTap == 1) {
-			GameObject a;
-			a = GameObject.Find("SoundManegers");
-			a.SendMessage("SE_switch01");
-			a = GameObject.Find("Lights");
-			a.SendMessage("btn01sadou");
+			GameObject.Find("SoundManegers").SendMessage("SE_switch01");
+			GameObject.Find("Lights").SendMessage("btn01sadou");
 			// Flashes violet (0.75, 0, 1), fading back to white in 0.2 s.
 			renderer.material.color = new Color (0.75f, 0/255f, 255/255f);
 			iTween.ColorTo(gameObject,Color.white, 0.2f);

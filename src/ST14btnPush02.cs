@@ -24,11 +24,8 @@ public class ST14btnPush02 : TapBehaviour {
 	public override void TapUp(ref RaycastHit hit)
 	{
 		if (TouchHandler.RRTap == 1) {
-			GameObject a;
-			a = GameObject.Find("SoundManegers");
-			a.SendMessage("SE_switch01");
-			a = GameObject.Find("Lights");
-			a.SendMessage("btn02sadou");
+			GameObject.Find("SoundManegers").SendMessage("SE_switch01");
+			GameObject.Find("Lights").SendMessage("btn02sadou");
 			// Flashes gold (1, 0.84, 0), fading to white in 0.2 s.
 			renderer.material.color = new Color (255/255f, 0.84f, 0/255f);
 			iTween.ColorTo(gameObject,Color.white, 0.2f);

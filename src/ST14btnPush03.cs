@@ -24,11 +24,8 @@ public class ST14btnPush03 : TapBehaviour {
 	public override void TapUp(ref RaycastHit hit)
 	{
 		if (TouchHandler.RRTap == 1) {
-			GameObject a;
-			a = GameObject.Find("SoundManegers");
-			a.SendMessage("SE_switch01");
-			a = GameObject.Find("Lights");
-			a.SendMessage("btn03sadou");
+			GameObject.Find("SoundManegers").SendMessage("SE_switch01");
+			GameObject.Find("Lights").SendMessage("btn03sadou");
 			// Flashes blue (0, 0.54, 1), fading to white in 0.2 s.
 			renderer.material.color = new Color (0/255f, 0.54f, 255/255f);
 			iTween.ColorTo(gameObject,Color.white, 0.2f);

@@ -16,9 +16,9 @@ public class ST14daiza : TapBehaviour {
 		// ichihenn blocks re-entry while an animation runs; only the wobble path clears it.
 		if (TouchHandler.RRTap == 1 && ichihenn == false) {
 			
-				int a = PlayerPrefs.GetInt ("Item07");
+				int item07 = PlayerPrefs.GetInt ("Item07");
 				// State 2 means held; it becomes 3 so the item is spent and cannot be used twice.
-				if (a == 2) {
+				if (item07 == 2) {
 					PlayerPrefs.SetInt ("Item07", 3);
 					UISprite sprite = GameObject.Find ("Itembtn05").GetComponent<UISprite> (); 
 					sprite.spriteName = "item07sumi";
@@ -29,15 +29,13 @@ public class ST14daiza : TapBehaviour {
 					iTween.MoveTo (pDaiza, new Vector3 (0f, -0.5f, 0f), 1f);
 					GameObject pomori = GameObject.Find ("item_omori");
 					iTween.MoveTo (pomori, new Vector3 (0f, 0.12f, 2.35f), 1f);
-					GameObject a2 = GameObject.Find ("SoundManegers");
-					a2.SendMessage ("SE_kokon");
+					GameObject.Find ("SoundManegers").SendMessage ("SE_kokon");
 				Invoke ("Chiensyori3", 0.3f);
 				} else {
 					// States 0 and 1 give a short dip; any other value still sets the latch and
 					// ignores later taps.
-					if (a == 0 || a == 1) {
-						GameObject a3 = GameObject.Find ("SoundManegers");
-						a3.SendMessage ("SE_fultu");
+					if (item07 == 0 || item07 == 1) {
+						GameObject.Find ("SoundManegers").SendMessage ("SE_fultu");
 						GameObject pDaiza = GameObject.Find ("GameObjectDaiza");
 						iTween.MoveTo (pDaiza, new Vector3 (0f, -0.05f, 0f), 0.05f);
 						Invoke ("Chiensyori", 0.07f);
@@ -60,9 +58,8 @@ public class ST14daiza : TapBehaviour {
 		ichihenn = false;
 	}
 	void Chiensyori3(){
-		GameObject a = GameObject.Find ("CubeSlider");
-		iTween.MoveTo (a, new Vector3 (0f, 3.55f, 3.08f), 1f);
-		GameObject a2 = GameObject.Find ("SoundManegers");
-		a2.SendMessage ("SE_shaa");
+		GameObject slider = GameObject.Find ("CubeSlider");
+		iTween.MoveTo (slider, new Vector3 (0f, 3.55f, 3.08f), 1f);
+		GameObject.Find ("SoundManegers").SendMessage ("SE_shaa");
 	}
 }

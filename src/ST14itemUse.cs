@@ -14,22 +14,18 @@ public class ST14itemUse : TapBehaviour {
 	{
 		if (TouchHandler.RRTap == 1) {
 
-			int a = PlayerPrefs.GetInt("Item04");
-			if(a==2){
+			int item04 = PlayerPrefs.GetInt("Item04");
+			if(item04==2){
 
-				GameObject a2 = GameObject.Find ("SoundManegers");
-				a2.SendMessage ("SE_gakkon");
+				GameObject.Find ("SoundManegers").SendMessage ("SE_gakkon");
 				
-				GameObject b = GameObject.Find ("CubeIGet");
 				// Moves the pickup into place and turns the wall, then removes this trigger so it
 				// cannot fire again.
-				b.transform.localPosition = new Vector3(3f, 0.5f, -1.85f);
+				GameObject.Find ("CubeIGet").transform.localPosition = new Vector3(3f, 0.5f, -1.85f);
 
-				GameObject a3 = GameObject.Find ("st14kabe02OB");
-				a3.transform.rotation = Quaternion.Euler(10, -100, 0);
+				GameObject.Find ("st14kabe02OB").transform.rotation = Quaternion.Euler(10, -100, 0);
 			
-				GameObject c = GameObject.Find ("CubeUse");
-				Destroy(c);
+				Destroy(GameObject.Find ("CubeUse"));
 			}
 		}
 	}

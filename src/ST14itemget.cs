@@ -14,17 +14,15 @@ public class ST14itemget : TapBehaviour {
 		{
 			if (TouchHandler.RRTap == 1) {
 			
-			int a = PlayerPrefs.GetInt("Item07");
-			if(a==0){
+			int item07 = PlayerPrefs.GetInt("Item07");
+			if(item07==0){
 				PlayerPrefs.SetInt("Item07", 1);
-				UISprite sprite = GameObject.Find("Itembtn05").GetComponent<UISprite>() as UISprite; 
+				UISprite sprite = GameObject.Find("Itembtn05").GetComponent<UISprite>(); 
 				sprite.spriteName = "item07"; 
 					
-				GameObject a2 = GameObject.Find("SoundManegers");
-				a2.SendMessage("SE_itemget");
-				GameObject a3 = GameObject.Find("item_omori");
+				GameObject.Find("SoundManegers").SendMessage("SE_itemget");
 				// Drops the world object to y=-10 to hide it rather than destroy it.
-				a3.transform.localPosition = new Vector3(0, -10, 0);
+				GameObject.Find("item_omori").transform.localPosition = new Vector3(0, -10, 0);
 				
 				// Plays the slot's scale and alpha tweens forward to highlight the new item.
 				var nextObj = GameObject.Find("Itembtn05x").GetComponent<TweenScale>();

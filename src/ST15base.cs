@@ -20,9 +20,7 @@ public class ST15base : MonoBehaviour {
 	void Start(){
 		// Resets to normal gravity; Update changes it every frame afterwards.
 		Physics.gravity = new Vector3(0,-9.81f,0);
-		GameObject a;
-		a = GameObject.Find("MwnuTouch");
-		a.SendMessage("Itemsyokika");
+		GameObject.Find("MwnuTouch").SendMessage("Itemsyokika");
 		PlayerPrefs.SetInt("Item01", 1);
 		PlayerPrefs.SetInt("Item03", 5);
 		PlayerPrefs.SetInt("Item04", 1);
@@ -42,21 +40,15 @@ public class ST15base : MonoBehaviour {
 		if(acy >0.8f){
 			if(swcolor == false){
 				swcolor = true;
-				GameObject a;
-				a = GameObject.Find("SoundManegers");
-				a.SendMessage("SE_shaa");	
-				a = GameObject.Find("GameObjectFence");
-				iTween.MoveTo (a, new Vector3 (0f, 3.4f, 0f), 2.5f);
+				GameObject.Find("SoundManegers").SendMessage("SE_shaa");	
+				iTween.MoveTo (GameObject.Find("GameObjectFence"), new Vector3 (0f, 3.4f, 0f), 2.5f);
 			}
 		}else{
 			if(acy<0.7f){
 				if(swcolor == true){
 				swcolor = false;
-				GameObject a;
-				a = GameObject.Find("SoundManegers");
-				a.SendMessage("SE_shaa");	
-				a = GameObject.Find("GameObjectFence");
-				iTween.MoveTo (a, new Vector3 (0f, 0f, 0f), 1.5f);
+				GameObject.Find("SoundManegers").SendMessage("SE_shaa");	
+				iTween.MoveTo (GameObject.Find("GameObjectFence"), new Vector3 (0f, 0f, 0f), 1.5f);
 				}
 			}
 		}
@@ -65,22 +57,15 @@ public class ST15base : MonoBehaviour {
 		if(swcolor01 ==5 && swcolor02 ==3 && swcolor03 == 6){
 			if(ichijihenz == false){
 				ichijihenz = true;
-				GameObject a;
-				a = GameObject.Find("SoundManegers");
-				a.SendMessage("SE_kacya");
-				a = GameObject.Find("Signal01");
-				a.SendMessage("Changegreen");
-				a = GameObject.Find("CubeBlockar");
-				a.transform.localPosition = new Vector3(0, 10, -3.08f);
+				GameObject.Find("SoundManegers").SendMessage("SE_kacya");
+				GameObject.Find("Signal01").SendMessage("Changegreen");
+				GameObject.Find("CubeBlockar").transform.localPosition = new Vector3(0, 10, -3.08f);
 			}
 		}else{
 			if(ichijihenz == true){
 				ichijihenz = false;
-				GameObject a;
-				a = GameObject.Find("Signal01");
-				a.SendMessage("Changered");
-				a = GameObject.Find("CubeBlockar");
-				a.transform.localPosition = new Vector3(0, 1, -3.08f);
+				GameObject.Find("Signal01").SendMessage("Changered");
+				GameObject.Find("CubeBlockar").transform.localPosition = new Vector3(0, 1, -3.08f);
 			}
 		}
 		// Sideways pull is three times the tilt, e.g. x=0.5 gives -1.5.
@@ -96,29 +81,17 @@ public class ST15base : MonoBehaviour {
 			swcolor01 = 1;
 		}
 		if(swcolor01==1){
-			GameObject a;
-			a = GameObject.Find("SphereBTYN01");
-			a.SendMessage("ChangeT01");		
+			GameObject.Find("SphereBTYN01").SendMessage("ChangeT01");		
 		}else if(swcolor01 ==2){
-			GameObject a;
-			a = GameObject.Find("SphereBTYN01");
-			a.SendMessage("ChangeT02");		
+			GameObject.Find("SphereBTYN01").SendMessage("ChangeT02");		
 		}else if(swcolor01 ==3){
-			GameObject a;
-			a = GameObject.Find("SphereBTYN01");
-			a.SendMessage("ChangeT03");		
+			GameObject.Find("SphereBTYN01").SendMessage("ChangeT03");		
 		}else if(swcolor01 ==4){
-			GameObject a;
-			a = GameObject.Find("SphereBTYN01");
-			a.SendMessage("ChangeT04");		
+			GameObject.Find("SphereBTYN01").SendMessage("ChangeT04");		
 		}else if(swcolor01 ==5){
-			GameObject a;
-			a = GameObject.Find("SphereBTYN01");
-			a.SendMessage("ChangeT05");		
+			GameObject.Find("SphereBTYN01").SendMessage("ChangeT05");		
 		}else if(swcolor01 ==6){
-			GameObject a;
-			a = GameObject.Find("SphereBTYN01");
-			a.SendMessage("ChangeT06");		
+			GameObject.Find("SphereBTYN01").SendMessage("ChangeT06");		
 		}
 	}
 	void colorbtn02()
@@ -129,29 +102,17 @@ public class ST15base : MonoBehaviour {
 			swcolor02 = 1;
 		}
 		if(swcolor02==1){
-			GameObject a;
-			a = GameObject.Find("SphereBTYN02");
-			a.SendMessage("ChangeT01");		
+			GameObject.Find("SphereBTYN02").SendMessage("ChangeT01");		
 		}else if(swcolor02 ==2){
-			GameObject a;
-			a = GameObject.Find("SphereBTYN02");
-			a.SendMessage("ChangeT02");		
+			GameObject.Find("SphereBTYN02").SendMessage("ChangeT02");		
 		}else if(swcolor02 ==3){
-			GameObject a;
-			a = GameObject.Find("SphereBTYN02");
-			a.SendMessage("ChangeT03");		
+			GameObject.Find("SphereBTYN02").SendMessage("ChangeT03");		
 		}else if(swcolor02 ==4){
-			GameObject a;
-			a = GameObject.Find("SphereBTYN02");
-			a.SendMessage("ChangeT04");		
+			GameObject.Find("SphereBTYN02").SendMessage("ChangeT04");		
 		}else if(swcolor02 ==5){
-			GameObject a;
-			a = GameObject.Find("SphereBTYN02");
-			a.SendMessage("ChangeT05");		
+			GameObject.Find("SphereBTYN02").SendMessage("ChangeT05");		
 		}else if(swcolor02 ==6){
-			GameObject a;
-			a = GameObject.Find("SphereBTYN02");
-			a.SendMessage("ChangeT06");		
+			GameObject.Find("SphereBTYN02").SendMessage("ChangeT06");		
 		}
 	}
 	void colorbtn03()
@@ -162,29 +123,17 @@ public class ST15base : MonoBehaviour {
 			swcolor03 = 1;
 		}
 		if(swcolor03==1){
-			GameObject a;
-			a = GameObject.Find("SphereBTYN03");
-			a.SendMessage("ChangeT01");		
+			GameObject.Find("SphereBTYN03").SendMessage("ChangeT01");		
 		}else if(swcolor03 ==2){
-			GameObject a;
-			a = GameObject.Find("SphereBTYN03");
-			a.SendMessage("ChangeT02");		
+			GameObject.Find("SphereBTYN03").SendMessage("ChangeT02");		
 		}else if(swcolor03 ==3){
-			GameObject a;
-			a = GameObject.Find("SphereBTYN03");
-			a.SendMessage("ChangeT03");		
+			GameObject.Find("SphereBTYN03").SendMessage("ChangeT03");		
 		}else if(swcolor03 ==4){
-			GameObject a;
-			a = GameObject.Find("SphereBTYN03");
-			a.SendMessage("ChangeT04");		
+			GameObject.Find("SphereBTYN03").SendMessage("ChangeT04");		
 		}else if(swcolor03 ==5){
-			GameObject a;
-			a = GameObject.Find("SphereBTYN03");
-			a.SendMessage("ChangeT05");		
+			GameObject.Find("SphereBTYN03").SendMessage("ChangeT05");		
 		}else if(swcolor03 ==6){
-			GameObject a;
-			a = GameObject.Find("SphereBTYN03");
-			a.SendMessage("ChangeT06");		
+			GameObject.Find("SphereBTYN03").SendMessage("ChangeT06");		
 		}
 	}
 }

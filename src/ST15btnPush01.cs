@@ -22,11 +22,8 @@ public class ST15btnPush01 : TapBehaviour {
 		// Acts only if the press began on a tap target.
 		if (TouchHandler.RRTap == 1)
 		{
-			GameObject a;
-			a = GameObject.Find("SoundManegers");
-			a.SendMessage("SE_switch01");
-			a = GameObject.Find("Lights");
-			a.SendMessage("colorbtn01");
+			GameObject.Find("SoundManegers").SendMessage("SE_switch01");
+			GameObject.Find("Lights").SendMessage("colorbtn01");
 
 		}
 	}

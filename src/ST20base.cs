@@ -66,8 +66,7 @@ public class ST20base : MonoBehaviour {
 								GameObject.Find ("SoundManegers").SendMessage ("SE_kacya");
 								GameObject.Find ("Signal01").SendMessage ("Changegreen");
 
-								GameObject	ob = GameObject.Find ("CubeBlockar");
-								ob.transform.localPosition = new Vector3 (0.0F, 10.0F, -3.08F);
+								GameObject.Find ("CubeBlockar").transform.localPosition = new Vector3 (0.0F, 10.0F, -3.08F);
 
 
 						}
@@ -80,8 +79,7 @@ public class ST20base : MonoBehaviour {
 
 								GameObject.Find ("Signal01").SendMessage ("Changered");
 
-								GameObject	d = GameObject.Find ("CubeBlockar");
-								d.transform.localPosition = new Vector3 (0.0F, 1.0F, -3.08F);
+								GameObject.Find ("CubeBlockar").transform.localPosition = new Vector3 (0.0F, 1.0F, -3.08F);
 
 						}
 				}
