@@ -19,8 +19,8 @@ public class DoorOpen : TapBehaviour {
 			if(dooropenhen01 == 0){
 				dooropenhen01 = 1;
 				GameObject.Find("SoundManegers").SendMessage("SE_kacya");
-				GameObject Cameramovingobj = GameObject.Find("doorrotete");
-				iTween.RotateTo(Cameramovingobj, iTween.Hash("y",110,"time",0.5f));
+				GameObject doorOBJ = GameObject.Find("doorrotete");
+				iTween.RotateTo(doorOBJ, iTween.Hash("y",110,"time",0.5f));
 			}
 		}
 	}

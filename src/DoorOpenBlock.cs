@@ -18,8 +18,8 @@ public class DoorOpenBlock : TapBehaviour {
 			if(dooropenhen01 == 0){
 				dooropenhen01 = 1;
 				GameObject.Find("SoundManegers").SendMessage("SE_kacya");
-				GameObject Cameramovingobj = GameObject.Find("doorrotete");
-				iTween.RotateTo(Cameramovingobj, iTween.Hash("y",110,"time",0.5f));
+				GameObject doorOBJ = GameObject.Find("doorrotete");
+				iTween.RotateTo(doorOBJ, iTween.Hash("y",110,"time",0.5f));
 				// Resources.Load returns null if Block0003 is not under a Resources folder, and
 				// Instantiate then fails.
 				GameObject wallTrap = (GameObject)Resources.Load("Block0003");

@@ -17,9 +17,9 @@ public class ST06base : MonoBehaviour {
 		//フラグ初期化
 		PlayerPrefs.SetInt("Item03",5);
 		
-		int mab= PlayerPrefs.GetInt("Stages");
+		int stages= PlayerPrefs.GetInt("Stages");
 		// Stages only rises, so loading an earlier stage keeps later progress.
-		if(mab<6)
+		if(stages<6)
 		{
 			PlayerPrefs.SetInt("Stages",6);
 		}

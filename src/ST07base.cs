@@ -25,8 +25,8 @@ public class ST07base : MonoBehaviour {
 		//フラグ初期化
 		PlayerPrefs.SetInt("Item03",5);
 		
-		int mab= PlayerPrefs.GetInt("Stages");
-		if(mab<7)
+		int stages= PlayerPrefs.GetInt("Stages");
+		if(stages<7)
 		{
 			PlayerPrefs.SetInt("Stages",7);
 		}

@@ -21,9 +21,9 @@ public class ST09DoorOpen : TapBehaviour {
 				//音源
 				GameObject.Find("SoundManegers").SendMessage("SE_kacya");	
 				//スイッチが回転
-				GameObject BTN1  = GameObject.Find("doorrotete");
+				GameObject doorOBJ  = GameObject.Find("doorrotete");
 				// Turns the handle to 110 degrees on y over half a second.
-				iTween.RotateTo(BTN1,iTween.Hash("y",110,"time",0.5f));
+				iTween.RotateTo(doorOBJ,iTween.Hash("y",110,"time",0.5f));
 				//入口が生成
 				GameObject Stones1 = (GameObject)Resources.Load("Block0010");
 				// Spawns the entrance prefab at the world origin; it must already be positioned

@@ -27,7 +27,7 @@ public class ST10base : MonoBehaviour {
 
 		//影の位置をチェック
 		GameObject kage = GameObject.Find("Kages");
-		GameObject Musu　= GameObject.Find("oyaji_high");
+		GameObject Musu = GameObject.Find("oyaji_high");
 		// Keeps the figure on the shadow's x and z, just above the floor at y 0.001.
 		Musu.transform.position = new Vector3((kage.transform.position.x),0.001f,(kage.transform.position.z));
 		
@@ -59,9 +59,9 @@ public class ST10base : MonoBehaviour {
 					Cub1.transform.localPosition = new Vector3 (0, 10, -3.08f);
 					
 					//扉が開く
-					GameObject BTN1 = GameObject.Find ("doorrotete");
+					GameObject doorOBJ = GameObject.Find ("doorrotete");
 					// Lifts the door to local y 2.95 over 1.2 seconds.
-					iTween.MoveTo (BTN1, iTween.Hash ("y", 2.95f, "islocal" , true  , "time", 1.2f));
+					iTween.MoveTo (doorOBJ, iTween.Hash ("y", 2.95f, "islocal" , true  , "time", 1.2f));
 				}
 				
 			}else

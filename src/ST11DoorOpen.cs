@@ -21,8 +21,8 @@ public class ST11DoorOpen : TapBehaviour {
 				//音源
 				GameObject.Find("SoundManegers").SendMessage("SE_kacya");	
 				//スイッチが回転
-				GameObject BTN1  = GameObject.Find("doorrotete");
-				iTween.RotateTo(BTN1,iTween.Hash("y",110,"time",0.5f));
+				GameObject doorOBJ  = GameObject.Find("doorrotete");
+				iTween.RotateTo(doorOBJ,iTween.Hash("y",110,"time",0.5f));
 				
 
 				//クリアー

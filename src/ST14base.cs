@@ -21,9 +21,9 @@ public class ST14base : MonoBehaviour {
 		PlayerPrefs.SetInt("Item01", 1);
 		PlayerPrefs.SetInt("Item03", 5);
 		PlayerPrefs.SetInt("Item04", 1);
-		int b = PlayerPrefs.GetInt("Stages");
+		int stages = PlayerPrefs.GetInt("Stages");
 		// Raises the saved stage only, so replaying an earlier stage never lowers progress.
-		if(b<14){
+		if(stages<14){
 			PlayerPrefs.SetInt("Stages", 14);
 		}
 	}

@@ -24,8 +24,8 @@ public class ST15base : MonoBehaviour {
 		PlayerPrefs.SetInt("Item01", 1);
 		PlayerPrefs.SetInt("Item03", 5);
 		PlayerPrefs.SetInt("Item04", 1);
-		int b = PlayerPrefs.GetInt("Stages");
-		if(b<15){
+		int stages = PlayerPrefs.GetInt("Stages");
+		if(stages<15){
 			PlayerPrefs.SetInt("Stages", 15);
 		}
 	}

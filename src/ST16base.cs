@@ -33,8 +33,8 @@ public class ST16base : MonoBehaviour {
 			PlayerPrefs.SetInt("Item04",1);
 		
 		// Only raises the saved progress, so replaying an earlier stage never lowers it.
-		int LoadStages = PlayerPrefs.GetInt("Stages");
-		if ( LoadStages < 16 ){
+		int stages = PlayerPrefs.GetInt("Stages");
+		if ( stages < 16 ){
 			PlayerPrefs.SetInt("Stages", 16);
 			}	
 

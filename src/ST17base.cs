@@ -20,8 +20,8 @@ public class ST17base : MonoBehaviour {
 			PlayerPrefs.SetInt("Item03",5);
 			PlayerPrefs.SetInt("Item04",1);
 
-		int LoadStages = PlayerPrefs.GetInt("Stages");
-		if ( LoadStages < 17 ){
+		int stages = PlayerPrefs.GetInt("Stages");
+		if ( stages < 17 ){
 			PlayerPrefs.SetInt("Stages", 17);
 			}	
 

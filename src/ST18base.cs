@@ -60,9 +60,9 @@ public class ST18base : MonoBehaviour {
 		PlayerPrefs.SetInt("Item03", 5);
 		PlayerPrefs.SetInt("Item04", 1);
 		
-		int Durookys = PlayerPrefs.GetInt("Stages");
+		int stages = PlayerPrefs.GetInt("Stages");
 		// Only raises the saved stage, so replaying an earlier stage never lowers the progress.
-		if(Durookys <18)
+		if(stages <18)
 		{
 			PlayerPrefs.SetInt("Stages",18);
 		}

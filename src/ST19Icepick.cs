@@ -26,8 +26,8 @@ public class ST19Icepick:TapBehaviour {
 				PlayerPrefs.SetInt("Item04",3);
 				
 
-				UISprite itemBtn05 = GameObject.Find("Itembtn04").GetComponent<UISprite>();
-				itemBtn05.spriteName = "item05sumi";
+				UISprite itemBtn04 = GameObject.Find("Itembtn04").GetComponent<UISprite>();
+				itemBtn04.spriteName = "item05sumi";
 				
 				GameObject thornObj = GameObject.Find("CylinderMOVE");
 				Destroy( thornObj);

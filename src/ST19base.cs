@@ -49,9 +49,9 @@ public class ST19base : MonoBehaviour {
 		PlayerPrefs.SetInt("Item03", 5);
 		PlayerPrefs.SetInt("Item04", 1);
 		
-		int Durookys = PlayerPrefs.GetInt("Stages");
+		int stages = PlayerPrefs.GetInt("Stages");
 		// Only raises the saved stage, so replaying an earlier stage never lowers the progress.
-		if(Durookys <19)
+		if(stages <19)
 		{
 			PlayerPrefs.SetInt("Stages",19);
 		}

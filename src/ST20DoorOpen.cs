@@ -26,10 +26,10 @@ public class ST20DoorOpen : TapBehaviour
 		
 		GameObject.Find("SoundManegers").SendMessage("SE_kacya");
 		
-		GameObject	a	=	GameObject.Find("doorrotete");
+		GameObject	doorOBJ	=	GameObject.Find("doorrotete");
 		// Absolute target of 110 degrees on y, so repeating it would not rotate further; the
 		// one-shot guard is what prevents the duplicate spawn below.
-		iTween.RotateTo	(	a,	iTween.Hash(	"y",	110,"time",	0.5f)	);
+		iTween.RotateTo	(	doorOBJ,	iTween.Hash(	"y",	110,"time",	0.5f)	);
 		
 		
 		// Loaded from a Resources folder by name; the cast assumes the asset exists and is a

@@ -8,9 +8,9 @@ public class ST20hitsuke : TapBehaviour{
 	
 	public override void TapUp( ref RaycastHit  hit  ){
 		if(TouchHandler.RRTap == 1){
-			int ivt = PlayerPrefs.GetInt("Item03");
+			int item03 = PlayerPrefs.GetInt("Item03");
 			// Only Item03 state 6 lights the torch; writing 7 below makes this run once.
-			if(ivt == 6){
+			if(item03 == 6){
 	      UISprite img =  GameObject.Find("Itembtn03").GetComponent<UISprite>();
 		  	img.spriteName = "item04sumi";
 				PlayerPrefs.SetInt("Item03",7);
